@@ -387,7 +387,7 @@ public class Player : MonoBehaviour {
 			Number3Anime.SetInteger ("flagNum", 9999);
 		} else if (score < 1000) {
 			Number4Anime.SetInteger ("flagNum", 9999);
-		} else {
+		} else if (score < 10000) {
 			Number5Anime.SetInteger ("flagNum", 9999);
 		}
 
