@@ -44,8 +44,29 @@ static class Play {
 		return GameObject.Find (name);
 	}
 
+	public static T Get<T> (string name) {
+		return Find (name).GetComponent<T> ();
+	}
+
 	public static int Flag (string name) {
 		return Find (name).GetComponent<Animator> ().GetInteger ("flagNum");
+	}
+
+	// The flagNum of row's children NumberN down to Number1.
+	public static string Digits (string row, int count) {
+		Transform digits = Find (row).transform;
+		return string.Join (" ", Enumerable.Range (1, count).Reverse ().Select (i => digits.FindChild ("Number" + i).GetComponent<Animator> ().GetInteger ("flagNum")));
+	}
+
+	// The top-level objects shown on screen, with their positions.
+	public static List<(string name, float x, float y)> Objects () {
+		List<(string, float, float)> found = new List<(string, float, float)> ();
+		foreach (string line in Engine.Show ().Split ('\n').Where (l => l.Length > 2 && l[2] != ' ' && l.Contains (" ("))) {
+			string name = line.Substring (2, line.IndexOf (" (") - 2);
+			string[] at = line.Substring (line.IndexOf (" (") + 2).Split (')')[0].Split (", ");
+			found.Add ((name, Number (at[0]), Number (at[1])));
+		}
+		return found;
 	}
 
 	// A click at the centre of the GUI button drawn last frame with this style.
