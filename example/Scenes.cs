@@ -89,6 +89,7 @@ public static class Scenes {
 		GameObject twitter = TwitterAndroid ();
 		GameObject ui = Make ("ClockUI");
 		Script<ClockUI> (ui).Reciver = twitter;
+		Script<ClockBtn> (ui);
 	}
 
 	private static void Setting () {
