@@ -44,9 +44,8 @@ public class ClockTests {
 		DateTime before = DateTime.Now;
 		Play.Press ("btnTwitter");
 		DateTime after = DateTime.Now;
-		string share = Play.Lines.Single (l => l.StartsWith ("share "));
+		string share = Play.Share ();
 		Assert.Contains (new[] { before, after }, t => share.Contains (t.ToString ("HH") + "時" + t.ToString ("mm") + "分"));
-		Assert.EndsWith (" image 395x674 app twi", share);
 		Assert.Equal (1, Play.Flag ("TwitterScreen"));
 		Engine.Touch ();
 		Assert.Equal (0, Play.Flag ("TwitterScreen"));

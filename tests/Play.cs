@@ -40,6 +40,13 @@ static class Play {
 		return Until (() => Lines.IndexOf (line, before) >= 0);
 	}
 
+	// The one share line, once a screenshot of the screen's size went with it.
+	public static string Share () {
+		string share = Lines.Single (l => l.StartsWith ("share "));
+		Assert.EndsWith (" image 395x674 app twi", share);
+		return share;
+	}
+
 	public static GameObject Find (string name) {
 		return GameObject.Find (name);
 	}

@@ -58,9 +58,7 @@ public class ResultTests {
 		Start (1710, 5000, 11, 1034);
 		Play.Until (() => Play.Buttons () != "");
 		Play.Press ("btnTwitter");
-		string share = Play.Lines.Single (l => l.StartsWith ("share "));
-		Assert.Contains ("得点1710点https://", share);
-		Assert.EndsWith (" image 395x674 app twi", share);
+		Assert.Contains ("得点1710点https://", Play.Share ());
 		Assert.Equal (1, Play.Flag ("TwitterScreen"));
 		Engine.Frame ();
 		Assert.Equal ("", Play.Buttons ());

@@ -10,9 +10,7 @@ public class ShareMenuTests {
 		Engine.Frame ();
 		Assert.Equal ("btnTwitter btnRestart btnReturn", Play.Buttons ());
 		Play.Press ("btnTwitter");
-		string share = Play.Lines.Single (l => l.StartsWith ("share "));
-		Assert.StartsWith ("share \"得点1234てん", share);
-		Assert.EndsWith (" image 395x674 app twi", share);
+		Assert.StartsWith ("share \"得点1234てん", Play.Share ());
 		Assert.Equal (1, Play.Flag ("TwitterScreen"));
 		Engine.Frame ();
 		Assert.Contains ("  label \"btnTwitter_Pushed\" 0,100 500x500 RGBA(1.000, 0.000, 0.000, 1.000) size 30\n", Engine.Show ());
