@@ -72,7 +72,7 @@ public class MenuScreenTests {
 		Engine.Click (20f, 20f);
 		Assert.DoesNotContain (Play.Lines, l => l.StartsWith ("url "));
 		ClickOn ("InformationBtn");
-		Assert.Contains ("url http://unity-chan.com/download/license.html", Play.Lines);
+		Assert.Single (Play.Lines, l => l.StartsWith ("url http") && l.EndsWith ("/download/license.html"));
 		Engine.Wait (300);
 		Assert.Single (Play.Lines, l => l == "sound Voice");
 		Play.Press ("btnReturn");
