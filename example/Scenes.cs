@@ -82,8 +82,9 @@ public static class Scenes {
 		Animated (Make ("TwitterScreen"));
 		GameObject clock = Make ("ClockImg", 0f, 0.3f);
 		Sprite (Animated (Make ("ClockStr", 0f, 0f, clock)));
+		float[] digitX = { -0.75f, -0.35f, 0.35f, 0.75f };
 		for (int i = 1; i <= 4; i++) {
-			Sprite (Animated (Make ("ClockStr" + i, 0.4f * i - (i > 2 ? 0.85f : 1.15f), 0f, clock)));
+			Sprite (Animated (Make ("ClockStr" + i, digitX[i - 1], 0f, clock)));
 		}
 		Box (Make ("ClockCharactor", 0f, -2.1f), 1f, 0.6f);
 		GameObject twitter = TwitterAndroid ();

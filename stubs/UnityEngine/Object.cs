@@ -78,7 +78,7 @@ namespace UnityEngine {
 			T c = new T ();
 			c.gameObject = this;
 			components.Add (c);
-			if (!prefab) {
+			if (!prefab && c is MonoBehaviour) {
 				Engine.Call (c, "Awake");
 			}
 			return c;
