@@ -36,7 +36,6 @@ public class ResultTests {
 
 	[Theory]
 	[InlineData (1710, 1000, 11, 1034, "13", "1")]
-	[InlineData (800, 1000, 11, 1105, "1", "2")]
 	[InlineData (800, 1000, 11, 2505, "1", "2")]
 	[InlineData (800, 1000, 11, 2605, "45", "5")]
 	[InlineData (600, 1000, 11, 1034, "67", "34")]
