@@ -167,20 +167,18 @@ public static class Scenes {
 	}
 
 	private static T Script<T> (GameObject g) where T : MonoBehaviour, new() {
-		bool playsClips = false;
-		foreach (FieldInfo field in typeof (T).GetFields ()) {
-			playsClips |= field.FieldType == typeof (AudioClip);
-		}
-		if (playsClips) {
-			g.AddComponent<AudioSource> ();
-		}
 		T script = g.AddComponent<T> ();
+		bool playsClips = false;
 		foreach (FieldInfo field in typeof (T).GetFields ()) {
 			if (field.FieldType == typeof (GUIStyle)) {
 				field.SetValue (script, new GUIStyle { name = field.Name });
 			} else if (field.FieldType == typeof (AudioClip)) {
 				field.SetValue (script, new AudioClip (field.Name));
+				playsClips = true;
 			}
+		}
+		if (playsClips) {
+			g.AddComponent<AudioSource> ();
 		}
 		return script;
 	}
