@@ -34,7 +34,7 @@ public class GameControl : MonoBehaviour {
 	private int levelNekoViewCount = 999;
 	/// <summary>
 	/// Only moves upward, from 1 to 5. Each level change runs exactly once because each branch
-	/// checks the previous level before advancing.
+	/// advances only from a lower level, so a release that skips a band still reaches the later ones.
 	/// </summary>
 	private int levelNum = 1;
 	
@@ -331,7 +331,7 @@ public class GameControl : MonoBehaviour {
 					// The first drop past a threshold shows the banner, re-rolls the pattern
 					// variant and sets nekoNumber1 to -1. That first call spawns nothing, giving
 					// one quiet interval before the new pattern starts at step 1.
-					if(levelNum == 1)
+					if(levelNum < 2)
 					{
 						levelNum = 2;
 						levelNekoViewCount = 0;
@@ -343,7 +343,7 @@ public class GameControl : MonoBehaviour {
 					NekoFall2();
 				}else if(score < 10000){
 
-					if(levelNum == 2)
+					if(levelNum < 3)
 					{
 						levelNum = 3;
 						levelNekoViewCount = 0;
@@ -356,7 +356,7 @@ public class GameControl : MonoBehaviour {
 					NekoFall3();
 				}else if(score < 15000){
 
-					if(levelNum == 3)
+					if(levelNum < 4)
 					{
 						levelNum = 4;
 						levelNekoViewCount = 0;
@@ -371,7 +371,7 @@ public class GameControl : MonoBehaviour {
 
 					// Only this level widens the variant roll to 0 to 9, because NekoFall5 has ten
 					// variants per step. It also shortens the interval from 41 to 31 steps.
-					if(levelNum == 4)
+					if(levelNum < 5)
 					{
 						levelNum = 5;
 						levelNekoViewCount = 0;

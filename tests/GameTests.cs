@@ -14,8 +14,9 @@ public class GameTests {
 
 	// n cats dropped onto the idle player during the countdown, all caught at once.
 	private static void Catch (int n) {
+		int before = Play.Lines.Count;
 		Drop ("Neko1", Player.transform.position.x, -1.5f, n);
-		Play.Until (() => Play.Lines.Any (l => l.StartsWith ("sound catch")));
+		Play.Until (() => Play.Lines.Skip (before).Any (l => l.StartsWith ("sound catch")));
 	}
 
 	private static void UntilPlay () {
@@ -180,6 +181,23 @@ public class GameTests {
 		Control.score = 10000;
 		Play.Until (() => Play.Flag ("LevelNeko") == 4);
 		Control.score = 15000;
+		Play.Until (() => Play.Flag ("LevelNeko") == 5);
+		UntilDrop ();
+		Assert.Equal (31, UntilDrop ());
+	}
+
+	[Fact]
+	public void AReleaseThatSkipsABandStillShowsItsBannerAndTheLaterLevels () {
+		Play.Start ("Game");
+		Catch (21);
+		Engine.Jump ();
+		Assert.Equal (9410, Control.score);
+		UntilPlay ();
+		Control.missCount = 99;
+		Play.Until (() => Play.Flag ("LevelNeko") == 3);
+		Catch (21);
+		Engine.Touch ();
+		Assert.True (Control.score > 15000);
 		Play.Until (() => Play.Flag ("LevelNeko") == 5);
 		UntilDrop ();
 		Assert.Equal (31, UntilDrop ());
