@@ -2328,9 +2328,9 @@ public class GameControl : MonoBehaviour {
 			// As in the other levels, the reset means the object chosen for step 20 is not
 			// spawned.
 			nekoNumber1 = 0;
-			// Re-rolls across 0 to 5 for the following cycles. The first cycle after reaching
-			// level 5 was rolled from 0 to 9 in FixedUpdate.
-			randomNum =  Random.Range(0, 6);
+			// Re-rolls across all ten variants for the following cycles, as FixedUpdate did for
+			// the first cycle after reaching level 5.
+			randomNum =  Random.Range(0, 10);
 			break;
 		}
 		

@@ -193,14 +193,14 @@ public class Player : MonoBehaviour {
 
 					//ねこがたまると動きが鈍くなる
 					if (MovePower > 0.005f) {
-						MovePower = MovePowerInit - MovePowerInit / 10 * nekoGetCount;
+						MovePower = Mathf.Max (MovePowerInit - MovePowerInit / 10 * nekoGetCount, 0.005f);
 					} else {
 						MovePower = 0.005f;
 					}
 
 					//ねこがたまるとジャンプ力が鈍くなる
 					if (JumpPower > 15f) {
-						JumpPower = JumpPowerInit - JumpPowerInit / 10 * nekoGetCount;
+						JumpPower = Mathf.Max (JumpPowerInit - JumpPowerInit / 10 * nekoGetCount, 15f);
 					} else {
 						JumpPower = 15f;
 					}

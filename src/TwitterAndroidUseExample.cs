@@ -42,8 +42,9 @@ public class TwitterAndroidUseExample: MonoBehaviour {
         int width = Screen.width;
         int height = Screen.height;
 		
-        // Each call allocates a new texture. DeleteScreenshot destroys only the one currently
-        // held.
+        // Each call allocates a new texture, so the one held from an earlier call is destroyed
+        // first.
+        DeleteScreenshot ();
         ImageToShare = new Texture2D (width, height, TextureFormat.RGB24, false);
         ImageToShare.ReadPixels(new Rect(0, 0, width, height), 0, 0);
         ImageToShare.Apply();

@@ -111,6 +111,10 @@ namespace UnityEngine {
 		public static float Floor (float f) {
 			return (float)Math.Floor (f);
 		}
+
+		public static float Max (float a, float b) {
+			return Math.Max (a, b);
+		}
 	}
 
 	public static class Random {

@@ -27,9 +27,11 @@ namespace UnityEngine {
 			return copy;
 		}
 
-		// Takes effect at the end of the frame.
+		// Takes effect at the end of the frame; a null is ignored.
 		public static void Destroy (Object obj) {
-			Engine.destroyQueue.Add (obj);
+			if (obj != null) {
+				Engine.destroyQueue.Add (obj);
+			}
 		}
 
 		internal virtual void Release () {
