@@ -43,7 +43,7 @@ public class ClockUItwTest : MonoBehaviour {
 		screenHeight = Screen.height;
 		// Scale follows height only, so a 1348-pixel-tall screen gives 2.0 and 160-pixel buttons
 		// whatever the width.
-		screenScale = (float)screenHeight / (float) baseHeight;
+		screenScale = (float)screenHeight / baseHeight;
 
 		btnSizeX = (int)Mathf.Floor (80 * screenScale);
 		btnSizeY = (int)Mathf.Floor (80 * screenScale);

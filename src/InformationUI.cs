@@ -51,7 +51,7 @@ public class InformationUI : MonoBehaviour {
 
 		// Scaling uses height only, against a base height of 674. For example, a 1348-pixel-tall
 		// screen gives 2.0, so buttons become 160 pixels.
-		screenScale = (float)screenHeight / (float)baseHeight;
+		screenScale = (float)screenHeight / baseHeight;
 		//ボタンのサイズを画面サイズにより変動させる
 		btnSizeX = (int)Mathf.Floor (80f * screenScale);
 		btnSizeY = (int)Mathf.Floor (80f * screenScale);

@@ -49,7 +49,7 @@ public class ResultUI : MonoBehaviour
 		screenHeight = Screen.height;
 		// The scale follows screen height against a 674-unit base. For example, a height of 1348
 		// gives a scale of 2, so the buttons are 160 pixels.
-		screenScale = ((float)screenHeight / (float)baseHeight);
+		screenScale = (float)screenHeight / baseHeight;
 		btnSizeX = (int)Mathf.Floor(80 * screenScale);
 		btnSizeY = (int)Mathf.Floor(80 * screenScale);
 		btnX = (int)Mathf.Floor(screenWidth / 2);

@@ -72,7 +72,7 @@ public class SettingBtn : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0)){
 			
 			
-			Vector2 mousePosition = (Vector2)Camera.main.ScreenToWorldPoint (Input.mousePosition);
+			Vector2 mousePosition = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 			Collider2D collider2d = Physics2D.OverlapPoint(mousePosition);
 			
 			if(collider2d){
@@ -83,7 +83,7 @@ public class SettingBtn : MonoBehaviour {
 				
 				if(hit2D){
 					
-					hitObjectName = (hit2D.collider.gameObject).name;
+					hitObjectName = hit2D.collider.gameObject.name;
 					
 					// These names must match the GameObject names looked up in Start.
 					if(hitObjectName == "SettingBtn1"){

@@ -45,7 +45,7 @@ public class SettingUI : MonoBehaviour {
 		screenHeight = Screen.height;
 		// Layout is scaled from a 674-high reference. A 1348-pixel screen gives 2.0, so buttons
 		// are 160 px.
-		screenScale = (float)screenHeight / (float)baseHeight;
+		screenScale = (float)screenHeight / baseHeight;
 		
 		btnSizeX = (int)Mathf.Floor(80f*screenScale);
 		btnSizeY = (int)Mathf.Floor(80f*screenScale);

@@ -49,7 +49,7 @@ public class TitleUI : MonoBehaviour {
 		
 		screenWidth = Screen.width;
 		screenHeight = Screen.height;
-		screenScale = (float)screenHeight / (float)baseHeight;
+		screenScale = (float)screenHeight / baseHeight;
 		
 		btnSizeX = (int)Mathf.Floor(80f*screenScale);
 		btnSizeY = (int)Mathf.Floor(80f*screenScale);

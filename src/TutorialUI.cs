@@ -51,7 +51,7 @@ public class TutorialUI : MonoBehaviour {
 		
 		screenWidth = Screen.width;
 		screenHeight = Screen.height;
-		screenScale = (float)screenHeight / (float)baseHeight;
+		screenScale = (float)screenHeight / baseHeight;
 		
 		btnSizeX = (int)Mathf.Floor(80f*screenScale);
 		btnSizeY = (int)Mathf.Floor(80f*screenScale);
