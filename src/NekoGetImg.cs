@@ -47,9 +47,7 @@ public class NekoGetImg : MonoBehaviour {
 				imgAnime.SetInteger ("flagNum", imgRL);
 				destroyFlag = true;
 			} else {
-				float baseX = Player.transform.localPosition.x + this.baseX;
-				float baseY = Player.transform.localPosition.y + this.baseY;
-				transform.localPosition = new Vector2 (baseX, baseY);
+				transform.localPosition = new Vector2 (Player.transform.localPosition.x + baseX, Player.transform.localPosition.y + baseY);
 			}
 		} else {
 			// destroyCount starts at 30, so the sound plays only on the first drift step, and the
