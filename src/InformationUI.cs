@@ -35,7 +35,7 @@ public class InformationUI : MonoBehaviour {
 	//Sound
 	public AudioClip btnSE;
 	public AudioClip Voice;
-	private AudioSource SettingAS;
+	private AudioSource informationAS;
 
 	public bool guiFlag; //ポーズ時にOnGUIを無効にする
 
@@ -63,8 +63,8 @@ public class InformationUI : MonoBehaviour {
 		count = 0;
 		countNum = 5;
 
-		SettingAS = gameObject.GetComponent<AudioSource> ();
-		SettingAS.volume = 1f;
+		informationAS = gameObject.GetComponent<AudioSource> ();
+		informationAS.volume = 1f;
 
 
 		guiFlag = true;
@@ -99,7 +99,7 @@ public class InformationUI : MonoBehaviour {
 
 			if(count == 1) {
 				
-				SettingAS.PlayOneShot (Voice);
+				informationAS.PlayOneShot (Voice);
 			}
 			
 			
@@ -124,7 +124,7 @@ public class InformationUI : MonoBehaviour {
 				// The button sits 250 scaled pixels below centre. Clearing guiFlag hides it, so a
 				// second press cannot happen during the slide out.
 				if (GUI.Button (new Rect (btnX - btnSizeX / 2, btnY + 250 * screenScale, btnSizeX, btnSizeY), string.Empty, btnReturn)) {
-					SettingAS.PlayOneShot (btnSE);
+					informationAS.PlayOneShot (btnSE);
 					changeSceneName = "Title";
 					changeSceneFlagNum = 2;
 					guiFlag = false;

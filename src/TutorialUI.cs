@@ -33,7 +33,7 @@ public class TutorialUI : MonoBehaviour {
 	int changeSceneFlagNum;
 	
 	public AudioClip btnSE;
-	private AudioSource SettingAS;
+	private AudioSource tutorialAS;
 	
 	public bool guiFlag;
 	int viewNum;
@@ -61,8 +61,8 @@ public class TutorialUI : MonoBehaviour {
 		count = 0;
 		countNum = 5;
 		
-		SettingAS = this.gameObject.GetComponent<AudioSource>();
-		SettingAS.volume = 1f;
+		tutorialAS = this.gameObject.GetComponent<AudioSource>();
+		tutorialAS.volume = 1f;
 		
 		guiFlag = true;
 		
@@ -134,7 +134,7 @@ public class TutorialUI : MonoBehaviour {
 				//戻るボタン
 				if(GUI.Button(new Rect(btnX - btnSizeX*1.5f - 15f*screenScale ,btnY + 250f*screenScale,btnSizeX, btnSizeY), "", btnBefore)){
 					
-					SettingAS.PlayOneShot(btnSE);
+					tutorialAS.PlayOneShot(btnSE);
 					
 					viewNum--;
 					// Wraps from page 1 back to page 4.
@@ -150,7 +150,7 @@ public class TutorialUI : MonoBehaviour {
 				
 				if(GUI.Button(new Rect(btnX - btnSizeX/2 ,btnY + 250f*screenScale, btnSizeX, btnSizeY), "", btnReturn)){
 					
-					SettingAS.PlayOneShot(btnSE);
+					tutorialAS.PlayOneShot(btnSE);
 					
 					changeSceneName = "Title";
 					changeSceneFlagNum = 2;
@@ -164,7 +164,7 @@ public class TutorialUI : MonoBehaviour {
 				//進むボタン
 				if(GUI.Button(new Rect(btnX + btnSizeX*0.5f + 15f*screenScale ,btnY + 250f*screenScale, btnSizeX, btnSizeY), "", btnNext)){
 					
-					SettingAS.PlayOneShot(btnSE);
+					tutorialAS.PlayOneShot(btnSE);
 					
 					viewNum++;
 					// Wraps from page 4 to page 1.
