@@ -197,29 +197,29 @@ public class ResultControl : MonoBehaviour
 			resultFukidashiNum = 2;
 			playVoice = voice2;
 		}else if((int)(hiScore*0.7f) > score){
-			int reja = 6;
-			int randRejJiro = Random.Range(0,2);
-			if(randRejJiro == 0){
-				reja = 7;
+			int flagNum = 6;
+			int randFlagNum = Random.Range(0,2);
+			if(randFlagNum == 0){
+				flagNum = 7;
 			}
 			// Both halves use the same mascot pose and differ only in the bubble and the voice.
-			int flagNum = Random.Range(0,2);
-			if(flagNum == 0){
-				ResultCharactorAnime.SetInteger("flagNum", reja);
+			int randVoiceNum = Random.Range(0,2);
+			if(randVoiceNum == 0){
+				ResultCharactorAnime.SetInteger("flagNum", flagNum);
 				resultFukidashiNum = 3;
 				playVoice = voice3;
 			}else{
-				ResultCharactorAnime.SetInteger("flagNum", reja);
+				ResultCharactorAnime.SetInteger("flagNum", flagNum);
 				resultFukidashiNum = 4;
 				playVoice = voice4;
 			}
 		}else{
-			int nei = 4;
+			int flagNum = 4;
 			int randFlagNum = Random.Range(0,2);
 			if(randFlagNum == 0){
-				nei = 5;
+				flagNum = 5;
 			}
-			ResultCharactorAnime.SetInteger("flagNum", nei);
+			ResultCharactorAnime.SetInteger("flagNum", flagNum);
 			resultFukidashiNum = 5;
 			playVoice = voice5;
 		}
