@@ -186,7 +186,7 @@ public class GameControl : MonoBehaviour {
 			{
 				// Leaving "GAME" also stops the drops in FixedUpdate. The same value is copied to
 				// the Player so it can react to the end of play.
-				gameMode = "GAMEOVRE";
+				gameMode = "GAMEOVER";
 				GameObject Player = GameObject.Find ("Player");
 				Player.GetComponent<Player>().gameMode = gameMode;
 				

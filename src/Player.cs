@@ -163,7 +163,7 @@ public class Player : MonoBehaviour {
 					transform.Translate (new Vector2 (Input.acceleration.x * MovePower, 0)); //加速度センサー用
 				}
 			}
-		} else if (gameMode == "GAMEOVRE") {
+		} else if (gameMode == "GAMEOVER") {
 			Debug.Log("Player.cs GameOver");
 			if(gameoverVoiceFlag){
 				gameoverVoiceFlag = false;
